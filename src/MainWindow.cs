@@ -1579,6 +1579,61 @@ namespace MineRex
 		{
 			FnGenerateWeeklyListing();
 		}
+
+		/// <summary>
+		/// Listing de la période affichée: les jours, puis une ligne par chantier de la grille
+		/// avec le personnel de chaque jour
+		/// </summary>
+		internal void FnGenerateWeeklyListing()
+		{
+			// Options row 3 is ShowPriceOnListing in a newly created database.
+			bool PriceToggled = FnQueryDBBool("SELECT Checked from Options WHERE ID = 3");
+			string text = "Chantier";
+			for (int dd = 0; dd < NbrDaysPerWeek; dd++)
+			{
+				text += " : " + TabWeekdddd[dd] + " " + FnReturnDateFormat(TabWeekYYYYMMDD[dd]);
+			}
+			DBConnection.Open();
+			for (int ch = 0; ch < NbrChantiers; ch++)
+			{
+				//Le chantier de la colonne
+				string IDNow = string.Empty;
+				for (int dd = 0; dd < NbrDaysPerWeek; dd++)
+				{
+					if (myPanelTable[dd, ch] != string.Empty) IDNow = myPanelTable[dd, ch];
+				}
+				OleDbCommand command = new OleDbCommand("SELECT Nom, Prix FROM Chantier WHERE ID = ?", DBConnection);
+				command.Parameters.AddWithValue("@ID", Int32.Parse(IDNow));
+				OleDbDataReader Records = command.ExecuteReader();
+				Records.Read();
+				text += "\r\n" + Records["Nom"].ToString();
+				if (PriceToggled)
+				{
+					text += " - " + Records["Prix"].ToString() + "€";
+				}
+				Records.Close();
+				//Le personnel de chaque jour où le chantier tourne
+				for (int dd = 0; dd < NbrDaysPerWeek; dd++)
+				{
+					string names = string.Empty;
+					if (myPanelTable[dd, ch] != string.Empty)
+					{
+						command = new OleDbCommand("SELECT Personnel.Surnom FROM workingppl, Personnel WHERE workingppl.IDPersonnel = Personnel.ID AND workingppl.IDChantier = ? AND workingppl.YYYYMMDD = ?", DBConnection);
+						command.Parameters.AddWithValue("@IDChantier", Int32.Parse(IDNow));
+						command.Parameters.AddWithValue("@YYYYMMDD", TabWeekYYYYMMDD[dd]);
+						Records = command.ExecuteReader();
+						while (Records.Read())
+						{
+							names += (names == string.Empty ? "" : ", ") + Records["Surnom"].ToString();
+						}
+						Records.Close();
+					}
+					text += " : " + names;
+				}
+			}
+			DBConnection.Close();
+			TransformToExcel xlsFile = new TransformToExcel("data\\xls", "Listing" + TabWeekYYYYMMDD[0] + "_" + TabWeekYYYYMMDD[NbrDaysPerWeek - 1], text, false, true, 2, true, 1, NbrChantiers + 1, 1 + NbrDaysPerWeek);
+		}
 		
 		#endregion
 

@@ -32,8 +32,10 @@ namespace MineRex
                         Application.EnableVisualStyles();
                         Application.SetCompatibleTextRenderingDefault(false);
                         // Any exception that escapes the main window reaches this catch and is
-                        // shown in full, after which the program ends.
-                        Application.Run(new MineRex.MainWindow());
+                        // shown in full, after which the program ends. Without a licence the
+                        // constructor has already closed, and so disposed, the window.
+                        MineRex.MainWindow mainWindow = new MineRex.MainWindow();
+                        if (!mainWindow.IsDisposed) Application.Run(mainWindow);
                     }
                     catch (Exception err)
                     {
