@@ -170,6 +170,9 @@ namespace MineRex
             bSource = new BindingSource();
             bSource.DataSource = myData;
 
+            // With its handle made before it is bound, the grid keeps the columns hidden below
+            // when the form is first shown (Mono makes them again otherwise).
+            IntPtr DGVHandle = DGVListObj.Handle;
             DGVListObj.DataSource = bSource;
 
             if (myOption == 0|| myOption == 100 || myOption == 101 || myOption == 102) 
@@ -964,7 +967,8 @@ namespace MineRex
                     else
                         if ((ctl.GetType().Name == "Button") || (ctl == LBLTitle))
                         {
-                            ctl.Size = new Size(FLPDetail.Width * 18 / 20, 20);
+                            // A button shows its text from 22 pixels high
+                            ctl.Size = new Size(FLPDetail.Width * 18 / 20, ctl == LBLTitle ? 20 : 23);
                         }
             }
         }
@@ -1000,7 +1004,7 @@ namespace MineRex
                 else
                     if ((c.GetType().Name == "Button") || (c == LBLTitle))
                     {
-                        c.Size = new Size(flp.Width *18/20, 20);
+                        c.Size = new Size(flp.Width *18/20, c == LBLTitle ? 20 : 23);
                     }
 
             flp.Controls.Add(c);
