@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,44 +25,75 @@ namespace MineRex.Tests
             if (freshDatabase)
                 foreach (string file in new[] { DbPath, DbPath + ".bak", DbPath + ".V2" })
                     File.Delete(file);
-            Answer(form => form is FrmLicence, form =>
+            MainWindow main = null;
+            Dialog<FrmLicence>(() => main = new MainWindow(), licence =>
             {
-                ((MainWindow)Get(form, "frmParent")).registered = true;
-                form.Close();
+                ((MainWindow)Get(licence, "frmParent")).registered = true;
+                licence.Close();
             });
-            return new MainWindow();
+            return main;
         }
 
-        // Once the message loop of a modal dialog idles, the first open form that matches is
-        // handed to act.
-        internal static void Answer(Func<Form, bool> match, Action<Form> act)
+        internal static void Dialog<T>(Action open, Action<T> act) where T : Form
         {
+            Dialog(form => form is T, open, form => act((T)form));
+        }
+
+        // open shows a modal dialog through the program's own code; once its loop idles, the new
+        // dialog is handed to act, then closed if act left it open. A failure in act, or no
+        // dialog at all, fails the test.
+        internal static void Dialog(Func<Form, bool> match, Action open, Action<Form> act)
+        {
+            Exception failure = null;
+            bool shown = false;
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             EventHandler idle = null;
             idle = delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form.Visible && match(form))
+                    if (form.Visible && !before.Contains(form) && match(form))
                     {
                         Application.Idle -= idle;
-                        act(form);
+                        shown = true;
+                        try { act(form); }
+                        catch (Exception e) { failure = e; }
+                        if (form.Visible) form.Close();
                         return;
                     }
                 }
             };
             Application.Idle += idle;
+            try { open(); }
+            finally { Application.Idle -= idle; }
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(shown, "no dialog came up");
         }
 
-        // The next message box is answered with result; its caption is returned through the box.
-        internal static string[] AnswerMessage(DialogResult result)
+        // open must show a message box, answered with answer; returns its caption.
+        internal static string Message(DialogResult answer, Action open)
         {
-            string[] caption = new string[1];
-            Answer(form => form.GetType().Name == "MessageBoxForm", form =>
+            string caption = null;
+            Dialog(form => form.GetType().Name == "MessageBoxForm", open, box =>
             {
-                caption[0] = form.Text;
-                form.DialogResult = result;
+                caption = box.Text;
+                box.DialogResult = answer;
             });
             return caption;
+        }
+
+        // A site and a person as their lists save them
+        internal static int Site(MainWindow main, string name, string start, string end, int status = 1, int resp = 0, int price = 1000)
+        {
+            return main.FnInsertIntoDB("INSERT INTO Chantier (Nom, Description, IDClient, IDResp, DateDébut, DateFin, Prix, Couleur, StatusInt) VALUES ('"
+                + name + "','','0','" + resp + "','" + start + "','" + end + "','" + price + "','-1','" + status + "')");
+        }
+
+        internal static int Person(MainWindow main, string nickname, string start, string end = "29990909")
+        {
+            return main.FnInsertIntoDB("INSERT INTO Personnel (Nom, Prénom, Surnom, Couleur, DateDébut, DateFin) VALUES ('"
+                + nickname + "','" + nickname + "','" + nickname + "','-1','" + start + "','" + end + "')");
         }
 
         internal static object Get(object target, string name)
@@ -68,21 +101,19 @@ namespace MineRex.Tests
             return Field(target.GetType(), name).GetValue(target);
         }
 
-        internal static void Set(object target, string name, object value)
-        {
-            Field(target.GetType(), name).SetValue(target, value);
-        }
-
         // Calls a method of the program's own, private ones too, as its event wiring would.
         internal static object Call(object target, string name, params object[] args)
         {
             foreach (MethodInfo method in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 if (method.Name == name && method.GetParameters().Length == args.Length)
-                    return method.Invoke(target, args);
+                {
+                    try { return method.Invoke(target, args); }
+                    catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+                }
             throw new MissingMethodException(name);
         }
 
-        // A click on a button of a form or of its code-built detail panel
+        // A click on a button, as the button's Click event calls its handler
         internal static void Click(object form, string handler)
         {
             Call(form, handler, null, EventArgs.Empty);
