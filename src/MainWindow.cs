@@ -715,7 +715,7 @@ namespace MineRex
 															SCMain.Panel2.Controls.Add(karta);
 															//On remet dans le perso de la semaine
 															karta.Location = new Point(LBLContainer.Location.X + 5, LBLContainer.Location.Y + 5);
-															karta.Size = new Size(50, 15);
+															karta.Size = new Size(50, 16);
 														}
 													}
 													else
@@ -727,7 +727,7 @@ namespace MineRex
 														SCMain.Panel2.Controls.Add(karta);
 														//On remet dans le perso de la semaine
 														karta.Location = new Point(LBLContainer.Location.X + 5, LBLContainer.Location.Y + 5);
-														karta.Size = new Size(50, 15);
+														karta.Size = new Size(50, 16);
 													}
 												}
 												else
@@ -738,7 +738,7 @@ namespace MineRex
 													SCMain.Panel2.Controls.Add(karta);
 													//On remet dans le perso de la semaine
 													karta.Location = new Point(LBLContainer.Location.X + 5, LBLContainer.Location.Y + 5);
-													karta.Size = new Size(50, 15);
+													karta.Size = new Size(50, 16);
 												}
 												// Only the day that received the label is
 												// reorganised afterwards.
@@ -756,7 +756,7 @@ namespace MineRex
 							SCMain.Panel2.Controls.Add(karta);
 							//On remet dans le perso de la semaine
 							karta.Location = new Point(LBLContainer.Location.X + 5, LBLContainer.Location.Y + 5);
-							karta.Size = new Size(50, 15);
+							karta.Size = new Size(50, 16);
 						}
 						karta.BringToFront();
 						FnReorgChantierPanel(_oldparent);
@@ -1286,7 +1286,8 @@ namespace MineRex
 			PeopleLabel[NbrPeopleLabel].ForeColor = FnReturnForeColor(PeopleLabel[NbrPeopleLabel].BackColor);
 			query = "SELECT Surnom FROM Personnel WHERE ID = " + ID;
 			PeopleLabel[NbrPeopleLabel].Text = FnQueryDB(query);
-			PeopleLabel[NbrPeopleLabel].Size = new Size(50, 15);
+			// 16 pixels high: Mono draws no text in a lower label
+			PeopleLabel[NbrPeopleLabel].Size = new Size(50, 16);
 			PeopleLabel[NbrPeopleLabel].BorderStyle = BorderStyle.FixedSingle;
 			PeopleLabel[NbrPeopleLabel].MouseUp += new System.Windows.Forms.MouseEventHandler(MovableObjMouseUP);
 			PeopleLabel[NbrPeopleLabel].MouseDown += new System.Windows.Forms.MouseEventHandler(MovableObjMouseDOWN);
