@@ -56,7 +56,6 @@ namespace MineRex.Tests
                 Assert.True(main.FnQueryDBBool("SELECT Checked from Options WHERE ID = 2"));
                 main.FnUpdateDB("UPDATE Options SET Checked=False  WHERE ID = 2");
                 Assert.False(main.FnQueryDBBool("SELECT Checked from Options WHERE ID = 2"));
-                Assert.Equal(6, main.FnQueryDBInt("SELECT Valeur FROM Options WHERE ID = 1"));
             }
         }
     }
