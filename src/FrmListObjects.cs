@@ -100,13 +100,15 @@ namespace MineRex
         // Refresh the main window when data has changed
         private void FrmListObjects_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The first digit of the option picks the refresh. 0 and 100 to 102 are sites, so only
-            // the site list is refreshed. 2 and 21 are staff, so only the staff list. Every other
-            // option refreshes the whole screen. Option 1 also begins with "1" and takes the full
-            // refresh.
+            // The first digit of the option picks the refresh. 0 is the site list, so the sites
+            // are drawn again with their staff. 2 and 21 are staff, so only the staff list. Every
+            // other option refreshes the whole screen; 1 and 100 to 102 begin with "1" and take
+            // the full refresh.
             if (refreshNeeded && myOption.ToString().Substring(0, 1) == "0")
             {
                 frmParent.FnRefreshLBLChantiers();
+                // The site panels are new, so the staff booked on them is placed again.
+                frmParent.FnRefreshLBLPPL();
             }
             else if (refreshNeeded && myOption.ToString().Substring(0, 1) == "2")
             {

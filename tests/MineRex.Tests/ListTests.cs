@@ -37,6 +37,10 @@ namespace MineRex.Tests
             {
                 main.FnInsertIntoDB("INSERT INTO Client (Nom, Prénom) VALUES ('Dupont', 'Jean')");
                 DateTime monday = DateTime.ParseExact(main.TabWeekYYYYMMDD[0], "yyyyMMdd", null);
+                int luc = Ui.Person(main, "Luc", "20200101");
+                int garage = Ui.Site(main, "Garage", main.TabWeekYYYYMMDD[0], main.TabWeekYYYYMMDD[0]);
+                main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('" + garage + "','" + luc + "','" + main.TabWeekYYYYMMDD[0] + "')");
+                main.FnRefreshScreen();
                 Ui.Dialog<FrmListObjects>(() => Ui.Click(main, "TSBChantiers_Click"), list =>
                 {
                     Text(list)[2].Text = "Toiture";
@@ -45,7 +49,7 @@ namespace MineRex.Tests
                     ((NumericUpDown[])Ui.Get(list, "NumDetail"))[0].Value = 1000;
                     Dates(list, monday.AddDays(1), monday.AddDays(2));
                     Ui.Click(list, "BTAction_Click");
-                    DataGridViewRow row = Grid(list).Rows[0];
+                    DataGridViewRow row = Grid(list).Rows[1];
                     Assert.Equal(monday.AddDays(1).ToString("dd/MM/yyyy"), row.Cells[6].Value);
                     Assert.Equal("Jean Dupont", row.Cells[10].Value);
                     Assert.Equal("Accepté", row.Cells[12].Value);
@@ -60,19 +64,21 @@ namespace MineRex.Tests
                     ToolStripTextBox search = (ToolStripTextBox)Ui.Get(list, "TSBSearch");
                     DataView shown = (DataView)((BindingSource)Ui.Get(list, "bSource")).List;
                     Func<int> found = () => shown.Cast<DataRowView>().Count(r => !r.IsNew);
-                    search.Text = "garage";
+                    search.Text = "zinc";
                     int none = found();
                     search.Text = "est";
                     Assert.Equal(new[] { 0, 1 }, new[] { none, found() });
                 });
-                // Closing the list redraws the grid with the new site
-                Assert.Equal("Toiture Est\r\nResp: \r\nPrix: 1000€", ((LBLChName[])Ui.Get(main, "LBLChantierName"))[0].Text);
+                // Closing the list redraws the grid with the new site, and the staff booked
+                Assert.Equal("Toiture Est\r\nResp: \r\nPrix: 1000€", ((LBLChName[])Ui.Get(main, "LBLChantierName"))[1].Text);
+                Panel monday0 = ((Panel[])Ui.Get(main, "DailyPanel"))[0];
+                Assert.Equal("Luc", monday0.Controls.OfType<ChPanel>().Single().Controls.OfType<PPLLabel>().Single().Text);
 
-                string id = main.FnQueryDB("SELECT ID FROM Chantier");
+                string id = main.FnQueryDB("SELECT ID FROM Chantier WHERE Nom = 'Toiture Est'");
                 main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('" + id + "','1','20240101')");
-                Ui.Dialog<FrmListObjects>(() => main.LBLChantierName_Click(((LBLChName[])Ui.Get(main, "LBLChantierName"))[0], EventArgs.Empty), Delete);
-                Assert.Equal("0", main.FnQueryDB("SELECT COUNT(*) FROM Chantier"));
-                Assert.Equal("0", main.FnQueryDB("SELECT COUNT(*) FROM workingppl"));
+                Ui.Dialog<FrmListObjects>(() => main.LBLChantierName_Click(((LBLChName[])Ui.Get(main, "LBLChantierName"))[1], EventArgs.Empty), Delete);
+                Assert.Equal("Garage", main.FnQueryDB("SELECT Nom FROM Chantier"));
+                Assert.Equal(garage.ToString(), main.FnQueryDB("SELECT IDChantier FROM workingppl"));
             }
         }
 
