@@ -29,7 +29,7 @@ namespace MineRex.Tests
                 Ui.Person(main, "Parti", "20000101", "20000102");
                 int site = Ui.Site(main, "Toiture", days[1], days[3], 1, luc, 1000);
                 Ui.Site(main, "Devis", days[0], days[5], 0, luc, 500);
-                main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('" + site + "','" + luc + "','" + days[2] + "')");
+                Ui.Book(main, site, luc, days[2]);
                 main.FnRefreshScreen();
 
                 for (int day = 0; day < 6; day++)

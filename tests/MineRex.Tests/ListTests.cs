@@ -39,7 +39,7 @@ namespace MineRex.Tests
                 DateTime monday = DateTime.ParseExact(main.TabWeekYYYYMMDD[0], "yyyyMMdd", null);
                 int luc = Ui.Person(main, "Luc", "20200101");
                 int garage = Ui.Site(main, "Garage", main.TabWeekYYYYMMDD[0], main.TabWeekYYYYMMDD[0]);
-                main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('" + garage + "','" + luc + "','" + main.TabWeekYYYYMMDD[0] + "')");
+                Ui.Book(main, garage, luc, main.TabWeekYYYYMMDD[0]);
                 main.FnRefreshScreen();
                 Ui.Dialog<FrmListObjects>(() => Ui.Click(main, "TSBChantiers_Click"), list =>
                 {
@@ -75,7 +75,7 @@ namespace MineRex.Tests
                 Assert.Equal("Luc", monday0.Controls.OfType<ChPanel>().Single().Controls.OfType<PPLLabel>().Single().Text);
 
                 string id = main.FnQueryDB("SELECT ID FROM Chantier WHERE Nom = 'Toiture Est'");
-                main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('" + id + "','1','20240101')");
+                Ui.Book(main, id, 1, "20240101");
                 Ui.Dialog<FrmListObjects>(() => main.LBLChantierName_Click(((LBLChName[])Ui.Get(main, "LBLChantierName"))[1], EventArgs.Empty), Delete);
                 Assert.Equal("Garage", main.FnQueryDB("SELECT Nom FROM Chantier"));
                 Assert.Equal(garage.ToString(), main.FnQueryDB("SELECT IDChantier FROM workingppl"));
@@ -99,7 +99,7 @@ namespace MineRex.Tests
                 });
                 string id = main.FnQueryDB("SELECT ID FROM Personnel");
                 Assert.Contains("Luc", ((FlowLayoutPanel)Ui.Get(main, "FLPLegend")).Controls.Cast<Control>().Select(c => c.Text));
-                main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('1','" + id + "','20240101')");
+                Ui.Book(main, 1, id, "20240101");
                 main.FnInsertIntoDB("INSERT INTO Absence (IDPersonnel, YYYYMMDD) VALUES ('" + id + "','20240102')");
                 Ui.Site(main, "Toiture", "20240101", "20240105", 1, int.Parse(id));
 
@@ -148,8 +148,8 @@ namespace MineRex.Tests
                         Ui.Click(sites, "BTAction_Click");
                     });
                     string site = main.FnQueryDB("SELECT ID FROM Chantier WHERE IDClient = " + client);
-                    main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('" + site + "','1','20240101')");
-                    main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('" + other + "','1','20240101')");
+                    Ui.Book(main, site, 1, "20240101");
+                    Ui.Book(main, other, 1, "20240101");
                     Delete(list);
                 });
                 Assert.Equal("0", main.FnQueryDB("SELECT COUNT(*) FROM Client"));

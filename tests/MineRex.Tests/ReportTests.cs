@@ -9,11 +9,6 @@ namespace MineRex.Tests
 {
     public class ReportTests
     {
-        private static void Book(MainWindow main, int site, int person, string day)
-        {
-            main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('" + site + "','" + person + "','" + day + "')");
-        }
-
         [Fact]
         public void TheOverviewHasABoxADayWithItsSites()
         {
@@ -50,10 +45,10 @@ namespace MineRex.Tests
             {
                 int alpha = Ui.Site(main, "Alpha", "20240301", "20240310", 1, 0, 1000);
                 Ui.Site(main, "Beta", "20240301", "20240303", 0, 0, 500);
-                Book(main, alpha, 1, "20240302");
-                Book(main, alpha, 2, "20240302");
-                Book(main, alpha, 1, "20240305");
-                Book(main, alpha, 1, "20240308");
+                Ui.Book(main, alpha, 1, "20240302");
+                Ui.Book(main, alpha, 2, "20240302");
+                Ui.Book(main, alpha, 1, "20240305");
+                Ui.Book(main, alpha, 1, "20240308");
                 Ui.Dialog<FrmStats>(() => Ui.Click(main, "TSBStats_Click"), stats =>
                 {
                     string text = ((TextBox)Ui.Get(stats, "TBListing")).Text;
@@ -84,8 +79,8 @@ namespace MineRex.Tests
                 int paul = Ui.Person(main, "Paul", days[0]);
                 int alpha = Ui.Site(main, "Alpha", days[0], days[2], 1, luc, 1000);
                 Ui.Site(main, "Beta", days[1], days[5], 1, luc, 200);
-                Book(main, alpha, luc, days[1]);
-                Book(main, alpha, paul, days[1]);
+                Ui.Book(main, alpha, luc, days[1]);
+                Ui.Book(main, alpha, paul, days[1]);
                 main.FnRefreshScreen();
                 string file = "data\\xls\\Listing" + days[0] + "_" + days[5] + ".xls";
 

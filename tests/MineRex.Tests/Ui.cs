@@ -96,6 +96,12 @@ namespace MineRex.Tests
                 + nickname + "','" + nickname + "','" + nickname + "','-1','" + start + "','" + end + "')");
         }
 
+        // A booking as a drop on the grid saves it
+        internal static void Book(MainWindow main, object site, object person, string day)
+        {
+            main.FnInsertIntoDB("INSERT INTO workingppl (IDChantier, IDPersonnel, YYYYMMDD ) VALUES ('" + site + "','" + person + "','" + day + "')");
+        }
+
         internal static object Get(object target, string name)
         {
             return Field(target.GetType(), name).GetValue(target);
