@@ -1,4 +1,5 @@
 using System;
+using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -77,6 +78,14 @@ namespace MineRex {
             //upd BD
             string RootTableName = "Options";
             string rqsql = String.Empty;
+
+            //option NbrDaysPerWeek
+            OleDbConnection DBConnection = new OleDbConnection(frmParent.connString);
+            DBConnection.Open();
+            OleDbCommand DBCommand = new OleDbCommand("UPDATE " + RootTableName + " SET Valeur = ? WHERE ID = 1", DBConnection);
+            DBCommand.Parameters.AddWithValue("@Valeur", frmParent.NbrDaysPerWeek.ToString());
+            DBCommand.ExecuteNonQuery();
+            DBConnection.Close();
 
             //option 1
             rqsql = "UPDATE " + RootTableName + " SET Checked=" + (ShowPriceOnListing.Checked) + "  WHERE ID = 3";

@@ -120,6 +120,7 @@ namespace MineRex
 				// it.
 				FnInitDB();//création de la base
 				FnUpdateDB(); //mise à jour des nouvelles données
+				NbrDaysPerWeek = Int32.Parse(FnQueryDB("SELECT Valeur FROM Options WHERE ID = 1")); //jours à afficher (Config)
 
 				// The loaders run in a fixed order. Sites fill myPanelTable, which the site panels
 				// need. The staff list fills CBPPL, which the legend searches. The day panels must

@@ -115,6 +115,11 @@ namespace MineRex.Tests
                 Assert.Equal(9, grid.Controls.Cast<Control>().Count(c => c.Name.StartsWith("DP|")));
                 Assert.Equal("Alpha\r\nResp: ", ((LBLChName[])Ui.Get(main, "LBLChantierName"))[0].Text);
             }
+            using (MainWindow main = Ui.Start(false))
+            {
+                Panel grid = (Panel)((SplitContainer)Ui.Get(main, "SCMain")).Panel2;
+                Assert.Equal(9, grid.Controls.Cast<Control>().Count(c => c.Name.StartsWith("DP|")));
+            }
         }
 
         [Fact]
