@@ -38,7 +38,6 @@ namespace MineRex
 		private chantier[] myChantier = new chantier[MaxChantiers];
 		private LBLChName[] LBLChantierName = new LBLChName[MaxChantiers];
 		private int NbrChantiers;
-		private int MaxNbrParallelChantierThisWeek;
 		//Objets draggable people
 		private static int MaxPeopleLabel = 999;
 		private int NbrPeopleLabel;
@@ -574,6 +573,8 @@ namespace MineRex
 				{
 					FnSetControlIntoPanelAfterMove();
 				}
+				else if (e.Button == MouseButtons.Right)
+					karta.Dispose();
 				karta = null;
 			}
 		}
@@ -607,13 +608,12 @@ namespace MineRex
 				{
 					if (karta.Name.Contains("PPL"))
 					{
-						// A right click removes the assignment from the database and destroys the
-						// label.
+						// A right click removes the assignment from the database; the label is
+						// destroyed once the button is released (MovableObjMouseUP).
 						if (((PPLLabel)karta).workingpplID != string.Empty)
 							FnDelWork(((PPLLabel)karta).workingpplID);
 					}
 				}			
-					karta.Dispose();
 			}
 		}
 
@@ -1181,27 +1181,6 @@ namespace MineRex
 			DBConnection.Close();
 		}
 
-		private int FnCalculateMaxNbrParallelChantierThisWeek()
-		{
-			int nbrofcontrol = 0;
-			for (int dd = 0; dd < NbrDaysPerWeek; dd++)
-			{
-				nbrofcontrol = 0;
-				foreach (Control item in DailyPanel[dd].Controls)
-				{
-					if (item.Name.Contains("CP|"))
-					{
-						nbrofcontrol++;
-					}
-				}
-				// MaxNbrParallelChantierThisWeek only ever grows here; it is never reset in this
-				// method. The return value is the count for the last day only, not the maximum.
-				if (nbrofcontrol > MaxNbrParallelChantierThisWeek) MaxNbrParallelChantierThisWeek = nbrofcontrol;
-			}
-			// Callers ignore this value and read MaxNbrParallelChantierThisWeek instead.
-			return nbrofcontrol;
-		}
-
 		/// <summary>
 		/// On réorganise tous les ChantierPanel
 		/// </summary>
@@ -1218,20 +1197,17 @@ namespace MineRex
 		/// </summary>
 		private void FnReorgChantierPanel(int dd)
 		{
-			// The maximum is recomputed before sizing, so panels added since the last pass are
-			// counted.
-			FnCalculateMaxNbrParallelChantierThisWeek();
 			//On reorg
 			for (int ch = 0; ch < NbrChantiers; ch++)
 			{
 				if (ChantierPanel[dd, ch] != null)
 				{
-					// All site panels share one height based on the busiest day of the period, so
-					// rows line up across days. With a day height of 340 and at most 3 parallel
-					// sites: 340 / 4 = 85.
+					// All site panels share one height based on the number of sites of the period,
+					// so rows line up across days and the last row ends inside the day. With a day
+					// height of 340 and 3 sites: (340 - 30) / 4 = 77.
 					ChantierPanel[dd, ch].Size = new Size(((DailyPanel[0].Size.Width) * 9) / 10,
-					((DailyPanel[0].Height) / (MaxNbrParallelChantierThisWeek + 1)));
-					// Row ch sits at 10·(ch+1) + height·ch. With height 85: 10, 105, 200. The name
+					((DailyPanel[0].Height - 10 * NbrChantiers) / (NbrChantiers + 1)));
+					// Row ch sits at 10·(ch+1) + height·ch. With height 77: 10, 97, 184. The name
 					// label at 1127 uses the same row, so names and panels stay aligned.
 					ChantierPanel[dd, ch].Location = new Point(5,
 					(10 * (ch + 1) + ChantierPanel[dd, ch].Size.Height * ch));
@@ -1263,7 +1239,7 @@ namespace MineRex
 						if (myChPanelsControls.Name.Contains("PPL|"))
 						{
 							// People labels take 4/5 of the site width and share its height. With
-							// 3 people in an 85-high panel, each is 85 / 4 = 21 high.
+							// 3 people in a 77-high panel, each is 77 / 4 = 19 high.
 							myChPanelsControls.Size = new Size(myChantierPanel.Width * 4 / 5,
 							myChantierPanel.Height / (nbrofPPL + 1));
 						}

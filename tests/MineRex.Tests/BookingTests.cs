@@ -70,6 +70,11 @@ namespace MineRex.Tests
                 PPLLabel last = ((PPLLabel[])Ui.Get(main, "PeopleLabel"))[0];
                 Ui.Call(main, "MovableObjMouseDOWN", last, Right);
                 Assert.Equal("0", Bookings(main));
+                // The label goes at the release: under Mono a label gone at the press leaves
+                // later left clicks dead.
+                Assert.False(last.IsDisposed);
+                Ui.Call(main, "MovableObjMouseUP", last, Right);
+                Assert.True(last.IsDisposed);
             }
         }
     }

@@ -41,6 +41,14 @@ namespace MineRex.Tests
                 Assert.Equal("Luc", booked.Text);
                 Assert.Empty(SitePanels(main, 1)[0].Controls.OfType<PPLLabel>());
 
+                // Five sites, at most three on one day: each panel ends inside its day
+                for (int first = 0; first < 4; first++)
+                    Ui.Site(main, "S" + first, days[first / 2 * 3], days[first / 2 * 3 + 2]);
+                main.FnRefreshScreen();
+                Panel[] daily = (Panel[])Ui.Get(main, "DailyPanel");
+                for (int day = 0; day < 6; day++)
+                    Assert.All(SitePanels(main, day), panel => Assert.True(panel.Bottom <= daily[day].Height, panel.Name));
+
                 main.FnUpdateDB("UPDATE Options SET Checked=False  WHERE ID = 2");
                 main.FnRefreshScreen();
                 Assert.Equal("Toiture\r\nResp: Luc", names[0].Text);
