@@ -106,6 +106,7 @@ namespace MineRex
             this.TSBSearch.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.TSBSearch.Name = "TSBSearch";
             this.TSBSearch.Size = new System.Drawing.Size(100, 25);
+            this.TSBSearch.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             this.TSBSearch.TextChanged += new System.EventHandler(this.TSBSearch_TextChanged);
             // 
             // toolStripSeparator1

@@ -930,7 +930,7 @@ namespace MineRex
 
             CD = new ColorDialog();
             CD.SolidColorOnly = true;
-            if (CD.ShowDialog() == DialogResult.OK)
+            if (CD.ShowDialog(this) == DialogResult.OK)
             {
                 BTColor.BackColor = CD.Color;
             }
@@ -1018,12 +1018,18 @@ namespace MineRex
         {
             if (e.RowIndex >= 0)
             {
-                // The blank new row has an empty ID, which switches the panel to create mode.
-                if (DGVListObj.Rows[e.RowIndex].Cells[0].Value.ToString() != "")
+                // The blank new row has an empty ID (DBNull, or null under Mono), which switches
+                // the panel to create mode.
+                if (Convert.ToString(DGVListObj.Rows[e.RowIndex].Cells[0].Value) != "")
                     FnFillFLPDetails(DGVListObj.Rows[e.RowIndex].Cells[0].Value.ToString(), true);
                 else
+                {
+                    // The row the click has begun in the list is dropped: Mono's grid else loses
+                    // rows when the list is reloaded or searched.
+                    bSource.CancelEdit();
                     //If not ID, than create a new one
-                    FnFillFLPDetails(DGVListObj.Rows[e.RowIndex].Cells[0].Value.ToString(), false);
+                    FnFillFLPDetails(Convert.ToString(DGVListObj.Rows[e.RowIndex].Cells[0].Value), false);
+                }
             }
         }
 

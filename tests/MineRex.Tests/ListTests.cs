@@ -62,6 +62,7 @@ namespace MineRex.Tests
                     Assert.Equal("1000", main.FnQueryDB("SELECT Prix FROM Chantier WHERE Nom = 'Toiture Est'"));
 
                     ToolStripTextBox search = (ToolStripTextBox)Ui.Get(list, "TSBSearch");
+                    Assert.True(search.Width >= 100, "search box " + search.Width + " wide");
                     DataView shown = (DataView)((BindingSource)Ui.Get(list, "bSource")).List;
                     Func<int> found = () => shown.Cast<DataRowView>().Count(r => !r.IsNew);
                     search.Text = "zinc";
@@ -134,10 +135,20 @@ namespace MineRex.Tests
                 {
                     Text(list)[2].Text = "Dupont";
                     Ui.Click(list, "BTAction_Click");
+                    // A click on the blank last row turns the detail panel to create mode, and
+                    // the client then created is listed
+                    Row(list, 2, "Dupont");
+                    int blank = Grid(list).NewRowIndex;
+                    Grid(list).CurrentCell = Grid(list).Rows[blank].Cells[2];
+                    list.DGVListObj_CellClick(null, new DataGridViewCellEventArgs(2, blank));
+                    Assert.Equal("Nouveau", ((Button)Ui.Get(list, "BTAction")).Text);
+                    Text(list)[2].Text = "Martin";
+                    Ui.Click(list, "BTAction_Click");
+                    Row(list, 2, "Martin");
                     Row(list, 2, "Dupont");
                     Text(list)[3].Text = "Jean";
                     Ui.Click(list, "BTAction_Click");
-                    Assert.Equal("Jean", main.FnQueryDB("SELECT Prénom FROM Client"));
+                    Assert.Equal("Jean", main.FnQueryDB("SELECT Prénom FROM Client WHERE Nom = 'Dupont'"));
                     string client = Text(list)[0].Text;
 
                     // A new site from the client's sites starts with that client
@@ -152,7 +163,7 @@ namespace MineRex.Tests
                     Ui.Book(main, other, 1, "20240101");
                     Delete(list);
                 });
-                Assert.Equal("0", main.FnQueryDB("SELECT COUNT(*) FROM Client"));
+                Assert.Equal("Martin", main.FnQueryDB("SELECT Nom FROM Client"));
                 Assert.Equal("Autre", main.FnQueryDB("SELECT Nom FROM Chantier"));
                 Assert.Equal(other.ToString(), main.FnQueryDB("SELECT IDChantier FROM workingppl"));
             }
