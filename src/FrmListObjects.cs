@@ -930,10 +930,14 @@ namespace MineRex
 
             CD = new ColorDialog();
             CD.SolidColorOnly = true;
+            // The list gives up TopMost while the dialog is open: under Mono the dialog gets no
+            // parent window from its owner, so the window manager could keep it under the list.
+            TopMost = false;
             if (CD.ShowDialog(this) == DialogResult.OK)
             {
                 BTColor.BackColor = CD.Color;
             }
+            TopMost = true;
 
             if (Backup != BTColor.BackColor)
             {

@@ -61,6 +61,11 @@ namespace MineRex.Tests
                     Ui.Click(list, "BTAction_Click");
                     Assert.Equal("1000", main.FnQueryDB("SELECT Prix FROM Chantier WHERE Nom = 'Toiture Est'"));
 
+                    // The list gives up TopMost while the colour dialog is open, or Mono's dialog can hide under it
+                    bool topMost = true;
+                    Ui.Dialog(form => !(form is FrmListObjects), () => Ui.Click(list, "BTColor_Click"), color => topMost = list.TopMost);
+                    Assert.Equal(new[] { false, true }, new[] { topMost, list.TopMost });
+
                     ToolStripTextBox search = (ToolStripTextBox)Ui.Get(list, "TSBSearch");
                     Assert.True(search.Width >= 100, "search box " + search.Width + " wide");
                     DataView shown = (DataView)((BindingSource)Ui.Get(list, "bSource")).List;
