@@ -1180,7 +1180,7 @@ namespace MineRex
                         // The stored StatusInt is used directly as the combo index, so it only
                         // lines up while the status list keeps the order 0, 1, 2 with no gap.
                         CBDetail[2].SelectedIndex = int.Parse(myReader["StatusInt"].ToString());
-                        NumDetail[0].Value = (decimal)float.Parse(myReader["PRIX"].ToString());
+                        NumDetail[0].Value = decimal.Parse(myReader["PRIX"].ToString());
                         String dateLongToSet = myReader["DateDébut"].ToString(); ;
                         // Dates are stored as 8-digit yyyyMMdd text; for example "20240315" gives
                         // year 2024, month 03, day 15. A shorter or empty value makes Substring

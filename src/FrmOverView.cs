@@ -126,7 +126,8 @@ namespace MineRex
 
             cmdselect = new OleDbCommand(queryselect, DBConnection);
             OleDbDataReader reader = cmdselect.ExecuteReader();
-            while (reader.Read())
+            // A day's box holds at most MaxChantiersPerDay sites; reading stops once it is full.
+            while (j < MaxChantiersPerDay && reader.Read())
             {
                 // Dates are stored as "yyyyMMdd" text, so comparing them as integers follows
                 // calendar order, e.g. 20240131 < 20240201. Every row of the table is read and
@@ -134,8 +135,6 @@ namespace MineRex
                 if (int.Parse(reader["DateDébut"] as string) <= int.Parse(YYYYMMDD) &&
                     int.Parse(reader["DateFin"] as string) >= int.Parse(YYYYMMDD))
                 {
-                    // j is not checked against MaxChantiersPerDay, so a sixteenth site on one day
-                    // goes past the array's second dimension.
                     LBLChantiers[d, j] = new LBLChName(reader["ID"].ToString());
                     LBLChantiers[d, j].AutoSize = true; ;
                     LBLChantiers[d, j].MaximumSize = new Size(FLP.Size.Width-5,FLP.Size.Height); 

@@ -52,9 +52,9 @@ namespace MineRex
 		internal string[] TabWeekYYYYMMDD = new string[MaxNbrDaysPerWeek];
 		internal string[] TabWeekdddd = new string[MaxNbrDaysPerWeek]; // dimanche 
 		/// <summary>
-		/// The second index is the site's column for the period, with 10 columns available per day.
+		/// The second index is the site's column for the period, with one column for each name label.
 		/// </summary>
-		private string[, ] myPanelTable = new string[MaxNbrDaysPerWeek, 10]; //Chantier dans chaque jour
+		private string[, ] myPanelTable = new string[MaxNbrDaysPerWeek, MaxChantiers]; //Chantier dans chaque jour
 		private string[] myPanelPeopleTable = new string[MaxNbrDaysPerWeek]; //NbrPPL
 		//Database
 		internal string DBPATHUSE = DBPATH;
@@ -303,7 +303,7 @@ namespace MineRex
 			int dd, ch; //iteration arrays
 			//On vide les données precedentes
 			for (dd = 0; dd < NbrDaysPerWeek; dd++)
-				for (ch = 0; ch < 10; ch++)
+				for (ch = 0; ch < MaxChantiers; ch++)
 				{
 					myPanelTable[dd, ch] = string.Empty;
 				}
@@ -335,7 +335,7 @@ namespace MineRex
 					{
 						// The site's column in myPanelTable is its rank among sites active this
 						// period, not its ID. That column only advances when the site touches at
-						// least one displayed day. The table has 10 columns per day.
+						// least one displayed day. The table has a column for each name label.
 						myPanelTable[k, NbrChantiers] = Records["ID"].ToString();
 						ValueSet = true;
 					}
@@ -361,11 +361,8 @@ namespace MineRex
 				closeafter = false;
 			}
 			command = new OleDbCommand(myQuery, DBConnection);
-			OleDbDataReader Reader = command.ExecuteReader();
-			if (closeafter)
-			{
-				DBConnection.Close();
-			}
+			// La connexion ouverte ici se ferme avec le lecteur, pas avant sa lecture
+			OleDbDataReader Reader = command.ExecuteReader(closeafter ? CommandBehavior.CloseConnection : CommandBehavior.Default);
 			return Reader;
 		}
 
@@ -742,8 +739,10 @@ namespace MineRex
 													karta.Size = new Size(50, 16);
 												}
 												// Only the day that received the label is
-												// reorganised afterwards.
+												// reorganised afterwards. The label now sits in this
+												// site panel, so no other panel is tried.
 												_oldparent = _cp;
+												break;
 											}
 										}
 									}

@@ -11,15 +11,15 @@ namespace MineRex.Tests
         private static readonly MouseEventArgs Right = new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0);
 
         // A left click on the person's legend name, then the new label dragged onto the site
-        // panel of that day and dropped.
-        private static PPLLabel Drop(MainWindow main, int person, int day)
+        // panel of that day in the given row and dropped.
+        private static PPLLabel Drop(MainWindow main, int person, int day, int row = 0)
         {
             PPLLabel legend = ((PPLLabel[])Ui.Get(main, "LBLLegendPPL")).First(l => l != null && !l.IsDisposed && l.PPLID == person.ToString());
             Ui.Call(main, "LBLLegendPPL_MouseUp", legend, Left);
             PPLLabel label = ((PPLLabel[])Ui.Get(main, "PeopleLabel"))[(int)Ui.Get(main, "NbrPeopleLabel") - 1];
             Ui.Call(main, "MovableObjMouseDOWN", label, Left);
             Panel daily = ((Panel[])Ui.Get(main, "DailyPanel"))[day];
-            Control site = daily.Controls.Cast<Control>().First(c => c.Name.StartsWith("CP|"));
+            Control site = daily.Controls.Cast<Control>().Where(c => c.Name.StartsWith("CP|")).OrderBy(c => c.Top).ElementAt(row);
             label.Location = new Point(daily.Left + site.Left + 5, daily.Top + site.Top + 5);
             Ui.Call(main, "MovableObjMouseUP", label, Left);
             return label;
@@ -75,6 +75,20 @@ namespace MineRex.Tests
                 Assert.False(last.IsDisposed);
                 Ui.Call(main, "MovableObjMouseUP", last, Right);
                 Assert.True(last.IsDisposed);
+
+                // A drop on the lower of two wide sites, where the label flows beside a third
+                // person, books that site alone and asks nothing
+                int dalle = Ui.Site(main, "Dalle", days[0], days[6]);
+                for (int other = 0; other < 3; other++)
+                    Ui.Book(main, dalle, luc, days[4]);
+                ((Control)Ui.Get(main, "MainPanel")).Width = 3500;
+                main.FnRefreshScreen();
+                string asked = null;
+                PPLLabel lower = null;
+                Ui.Dialog(form => form.GetType().Name == "MessageBoxForm", () => lower = Drop(main, paul, 4, 1), box => asked = box.Text, false);
+                string paulRow = " FROM workingppl WHERE IDPersonnel = " + paul;
+                Assert.Equal(new[] { null, "1", dalle.ToString(), dalle.ToString() },
+                    new[] { asked, main.FnQueryDB("SELECT COUNT(*)" + paulRow), main.FnQueryDB("SELECT IDChantier" + paulRow), (lower.Parent as ChPanel)?.IDChantier });
             }
         }
     }

@@ -48,6 +48,11 @@ namespace MineRex.Tests
                 Panel[] daily = (Panel[])Ui.Get(main, "DailyPanel");
                 for (int day = 0; day < 6; day++)
                     Assert.All(SitePanels(main, day), panel => Assert.True(panel.Bottom <= daily[day].Height, panel.Name));
+                // Eleven sites in the period, eight of them on Friday
+                for (int more = 0; more < 6; more++)
+                    Ui.Site(main, "T" + more, days[4], days[4]);
+                main.FnRefreshScreen();
+                Assert.Equal(8, SitePanels(main, 4).Length);
 
                 main.FnUpdateDB("UPDATE Options SET Checked=False  WHERE ID = 2");
                 main.FnRefreshScreen();

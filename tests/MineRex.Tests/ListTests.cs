@@ -46,7 +46,7 @@ namespace MineRex.Tests
                     Text(list)[2].Text = "Toiture";
                     Combo(list)[0].SelectedIndex = 1;
                     Combo(list)[2].SelectedIndex = 1;
-                    ((NumericUpDown[])Ui.Get(list, "NumDetail"))[0].Value = 1000;
+                    ((NumericUpDown[])Ui.Get(list, "NumDetail"))[0].Value = 12345678;
                     Dates(list, monday.AddDays(1), monday.AddDays(2));
                     Ui.Click(list, "BTAction_Click");
                     DataGridViewRow row = Grid(list).Rows[1];
@@ -59,7 +59,7 @@ namespace MineRex.Tests
                     Assert.Equal("Enregistrer", ((Button)Ui.Get(list, "BTAction")).Text);
                     Text(list)[2].Text = "Toiture Est";
                     Ui.Click(list, "BTAction_Click");
-                    Assert.Equal("1000", main.FnQueryDB("SELECT Prix FROM Chantier WHERE Nom = 'Toiture Est'"));
+                    Assert.Equal("12345678", main.FnQueryDB("SELECT Prix FROM Chantier WHERE Nom = 'Toiture Est'"));
 
                     // The list gives up TopMost while the colour dialog is open, or Mono's dialog can hide under it
                     bool topMost = true;
@@ -76,7 +76,7 @@ namespace MineRex.Tests
                     Assert.Equal(new[] { 0, 1 }, new[] { none, found() });
                 });
                 // Closing the list redraws the grid with the new site, and the staff booked
-                Assert.Equal("Toiture Est\r\nResp: \r\nPrix: 1000€", ((LBLChName[])Ui.Get(main, "LBLChantierName"))[1].Text);
+                Assert.Equal("Toiture Est\r\nResp: \r\nPrix: 12345678€", ((LBLChName[])Ui.Get(main, "LBLChantierName"))[1].Text);
                 Panel monday0 = ((Panel[])Ui.Get(main, "DailyPanel"))[0];
                 Assert.Equal("Luc", monday0.Controls.OfType<ChPanel>().Single().Controls.OfType<PPLLabel>().Single().Text);
 

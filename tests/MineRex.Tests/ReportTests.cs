@@ -28,6 +28,12 @@ namespace MineRex.Tests
                     Assert.Single(boxes[2].Controls);
                     Ui.Dialog<FrmListObjects>(() => Ui.Call(boxes[3].Controls[1], "OnClick", EventArgs.Empty), list =>
                         Assert.Equal("Toiture", ((TextBox[])Ui.Get(list, "TBDetail"))[2].Text));
+
+                    // Sixteen sites on one day: the box shows the fifteen it has room for
+                    for (int more = 0; more < 15; more++)
+                        Ui.Site(main, "S" + more, "20240305", "20240305");
+                    Ui.Click(overview, "BTGen_Click");
+                    Assert.Equal(16, ((FlowLayoutPanel)Ui.Get(overview, "FLPOverView")).Controls[4].Controls.Count);
                 });
             }
         }

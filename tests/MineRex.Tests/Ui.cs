@@ -41,8 +41,8 @@ namespace MineRex.Tests
 
         // open shows a modal dialog through the program's own code; once its loop idles, the new
         // dialog is handed to act, then closed if act left it open. A failure in act, or no
-        // dialog at all, fails the test.
-        internal static void Dialog(Func<Form, bool> match, Action open, Action<Form> act)
+        // dialog at all where one is due, fails the test.
+        internal static void Dialog(Func<Form, bool> match, Action open, Action<Form> act, bool due = true)
         {
             Exception failure = null;
             bool shown = false;
@@ -68,7 +68,7 @@ namespace MineRex.Tests
             finally { Application.Idle -= idle; }
             if (failure != null)
                 ExceptionDispatchInfo.Capture(failure).Throw();
-            Assert.True(shown, "no dialog came up");
+            Assert.True(shown || !due, "no dialog came up");
         }
 
         // open must show a message box, answered with answer; returns its caption.

@@ -40,6 +40,15 @@ namespace System.Data.OleDb
                 return new OleDbDataReader(reader);
         }
 
+        // With CloseConnection, closing the reader closes the connection too.
+        public OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        {
+            OleDbDataReader reader = ExecuteReader();
+            if (behavior == CommandBehavior.CloseConnection)
+                reader.Connection = connection;
+            return reader;
+        }
+
         private SqliteCommand FnPrepare()
         {
             if (connection.Sqlite == null)

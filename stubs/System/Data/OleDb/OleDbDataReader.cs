@@ -12,6 +12,7 @@ namespace System.Data.OleDb
         internal readonly Type[] Types;
         internal readonly List<object[]> Rows = new List<object[]>();
         private int current = -1;
+        internal OleDbConnection Connection;
 
         internal OleDbDataReader(SqliteDataReader reader)
         {
@@ -46,6 +47,8 @@ namespace System.Data.OleDb
         public void Close()
         {
             current = Rows.Count;
+            if (Connection != null)
+                Connection.Close();
         }
 
         // Jet's column names ignore case.
