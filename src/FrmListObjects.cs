@@ -551,8 +551,8 @@ namespace MineRex
                     tableName = "Chantier";
 
                     // Collect the IDs of this client's sites first, because their staff
-                    // assignments are keyed by site and must be removed before the sites go. Only
-                    // 99 sites fit; more overrun the array.
+                    // assignments are keyed by site and must be removed before the sites go. The
+                    // array grows past 99 sites.
                     int[] All_ID = new int[99];
                     for (int i = 0; i < 99; i++)
                     {
@@ -568,6 +568,7 @@ namespace MineRex
 
                     while (myReader.Read())
                     {
+                        if (countRead == All_ID.Length) Array.Resize(ref All_ID, countRead * 2);
                         All_ID[countRead] = int.Parse(myReader["ID"].ToString());
                         countRead += 1;
                     }
@@ -860,8 +861,8 @@ namespace MineRex
                             {
                                 if (int.Parse(myReader["YYYYMMDD"].ToString()) <= int.Parse(DTPSto.Value.Date.ToString("yyyyMMdd")))
                                 {
-                                    // All_ID holds at most 99 entries; a range that matches more
-                                    // than 99 existing absences overruns the array.
+                                    // All_ID grows when a range matches more than its entries.
+                                    if (countRead == All_ID.Length) Array.Resize(ref All_ID, countRead * 2);
                                     All_ID[countRead] = int.Parse(myReader["ID"].ToString());
                                     countRead += 1;
                                 }
@@ -1078,7 +1079,7 @@ namespace MineRex
                 BTAbsence.Visible = false;
             }
 
-            if (myOption == 3)
+            if ((myOption == 3) || (myOption == 2))
             {
                 BTChantier.Visible = false;
             }
@@ -1091,7 +1092,7 @@ namespace MineRex
                 {
                     BTAbsence.Visible = true;
                 }
-                if (myOption == 3)
+                if ((myOption == 3) || (myOption == 2))
                 {
                     BTChantier.Visible = true;
                 }

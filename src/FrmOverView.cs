@@ -68,7 +68,8 @@ namespace MineRex
 
         private void FnGenerateView()
         {
-            // Clearing only detaches the day boxes; the site labels are freed in the loop below.
+            // Clearing only detaches the day boxes; they are freed with their site labels in the
+            // loop below.
             FLPOverView.Controls.Clear();
 
             /// Dispose de la mémoire de tous les chantiers Affichés
@@ -83,6 +84,7 @@ namespace MineRex
                         LBLChantiers[d, j] = null;
                     }
                 }
+                if (FLPDay[d] != null) FLPDay[d].Dispose();
             }
 
 
@@ -155,9 +157,9 @@ namespace MineRex
             this.MyToolStrip.Visible = false; 
             this.BTGen.Visible = false;
             
-            // Waits before capturing the screen, with the tool strip and the Générer button hidden
-            // so they stay out of the picture.
-            Thread.Sleep(1000); // Laisser le temps de réafficher les boutons suprimés au dessus
+            // Repaints the form before capturing the screen, with the tool strip and the Générer
+            // button hidden so they stay out of the picture.
+            Refresh(); // Redessiner sans les boutons suprimés au dessus
             FnPrintHoraire();
             this.MyToolStrip.Visible = true;
             this.BTGen.Visible = true;

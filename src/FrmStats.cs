@@ -91,7 +91,7 @@ namespace MineRex
             string queryString = "SELECT ID, Nom, Prix FROM " + tablename;
 
             // On ouvre la base
-            DBConnection.Open();
+            if (DBConnection.State == System.Data.ConnectionState.Closed) DBConnection.Open();
 
             // Initialise the database connection
             OleDbCommand DBCommand = new OleDbCommand(queryString, DBConnection);
@@ -172,7 +172,7 @@ namespace MineRex
             queryString = "SELECT * FROM " + tablename + " WHERE ID = ?";
 
             // On ouvre la base
-            DBConnection.Open();
+            if (DBConnection.State == System.Data.ConnectionState.Closed) DBConnection.Open();
 
             // Initialise the database connection
             OleDbCommand DBCommand = new OleDbCommand(queryString, DBConnection);
@@ -214,7 +214,7 @@ namespace MineRex
             queryString = "SELECT * FROM " + tablename + " WHERE IDChantier = ?";
 
             // On ouvre la base
-            DBConnection.Open();
+            if (DBConnection.State == System.Data.ConnectionState.Closed) DBConnection.Open();
 
             // On initialise et ouvre la connection
             DBCommand = new OleDbCommand(queryString, DBConnection);
@@ -470,6 +470,7 @@ namespace MineRex
 
             // Everything is drawn on a single page; no further page is ever requested.
             e.HasMorePages = false;
+            printFont.Dispose();
         }
 
         /// <summary>

@@ -817,6 +817,8 @@ namespace MineRex
 		//Legend panel frame
 		private void FnInitLegendPanel()
 		{
+			// Les noms retirés sont libérés
+			for (int c = FLPLegend.Controls.Count - 1; c >= 0; c--) FLPLegend.Controls[c].Dispose();
 			FLPLegend.Controls.Clear();
 			Label LBLLegendTitle = new Label();
 			LBLLegendTitle.Text = "Personnel";
@@ -998,6 +1000,8 @@ namespace MineRex
 			string query = string.Empty;
 			for (int i = 0; i < NbrDaysPerWeek; i++)
 			{
+				// Les panneaux retirés sont libérés
+				for (int c = DailyPanel[i].Controls.Count - 1; c >= 0; c--) DailyPanel[i].Controls[c].Dispose();
 				DailyPanel[i].Controls.Clear();
 			}
 			// Options row 2 is ShowPriceOnMainScreen in a newly created database.
@@ -1475,8 +1479,8 @@ namespace MineRex
 		{
 			//on mets à jour le NAme
 			string query = string.Empty;
-			// Options row 3 is ShowPriceOnListing in a newly created database.
-			bool PriceToggled = FnQueryDBBool("SELECT Checked from Options WHERE ID = 3");
+			// Options row 2 is ShowPriceOnMainScreen in a newly created database.
+			bool PriceToggled = FnQueryDBBool("SELECT Checked from Options WHERE ID = 2");
 			for (int ch = 0; ch < NbrChantiers; ch++)
 			{
 				string IDNow = LBLChantierName[ch].IDChantier;
@@ -1510,15 +1514,17 @@ namespace MineRex
 			this.myToolStrip.Visible = false;
 			this.PanMove.Visible = false;
 			LBLContainer.Visible = false;
+			Color Panel1Color = SCMain.Panel1.BackColor, Panel2Color = SCMain.Panel2.BackColor;
 			this.SCMain.Panel1.BackColor = Color.White;
 			SCMain.Panel2.BackColor = Color.White;
-			// The pause gives the hidden toolbar and recoloured panels time to repaint before the
-			// capture.
-			System.Threading.Thread.Sleep(1000);
+			// The hidden toolbar and recoloured panels are repainted before the capture.
+			Refresh();
 			FnPrintHoraire();
 			this.myToolStrip.Visible = true;
 			this.PanMove.Visible = true;
 			LBLContainer.Visible = true;
+			SCMain.Panel1.BackColor = Panel1Color;
+			SCMain.Panel2.BackColor = Panel2Color;
 			
 		}
 
@@ -1843,8 +1849,8 @@ namespace MineRex
 		//Couleur de police selon la couleur de fond
 		internal Color FnReturnForeColor(Color couleur)
 		{
-			//Test couleur
-			if (couleur.R > 128 || couleur.G > 128 || couleur.B > 128)
+			//Test couleur: luminosité perçue du fond
+			if (couleur.R * 299 + couleur.G * 587 + couleur.B * 114 > 128000)
 				return Color.Black;
 			return Color.White;
 		}
