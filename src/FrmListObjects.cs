@@ -710,12 +710,12 @@ namespace MineRex
             {
                 case 0:
                     refreshNeeded = true;
-					string tableName0 = "Chantier";
+					string tableName = "Chantier";
 
 					// Insert Data
 					if (CreateNew == true)
                     {
-                        string queryInsertChantier = "INSERT INTO " + tableName0 +  " (REF, Nom, Description, IDClient, IDResp, DateDébut, DateFin, Prix, Couleur, StatusInt, AdresseRue, AdresseCP, AdresseVille,Remarque, Devis, Accompte, Reste ) VALUES ('"
+                        string queryInsertChantier = "INSERT INTO " + tableName +  " (REF, Nom, Description, IDClient, IDResp, DateDébut, DateFin, Prix, Couleur, StatusInt, AdresseRue, AdresseCP, AdresseVille,Remarque, Devis, Accompte, Reste ) VALUES ('"
                                 + FnSqlText(TBDetail[1].Text) + "','" + FnSqlText(TBDetail[2].Text) + "','" + FnSqlText(TBDetail[3].Text)
                                 + "','" + CBDetail[0].Text.Split(':')[0] + "','" + CBDetail[1].Text.Split(':')[0]
                                 + "','" + DTPSta.Value.ToString("yyyyMMdd") + "','" + DTPSto.Value.ToString("yyyyMMdd") + "','" + NumDetail[0].Value + "','" + BTColor.BackColor.ToArgb()+ "','"
@@ -730,7 +730,7 @@ namespace MineRex
                     // Modif Data
                     else
                     {
-                        string queryUpdateChantier = "UPDATE " + tableName0
+                        string queryUpdateChantier = "UPDATE " + tableName
                             + " SET REF='" + FnSqlText(TBDetail[1].Text)
                             + "', Nom='" + FnSqlText(TBDetail[2].Text)
                             + "', Description='" + FnSqlText(TBDetail[3].Text)
@@ -756,7 +756,7 @@ namespace MineRex
                     break;
                 case 2:
                     refreshNeeded = true;
-                    tableName0 = "Personnel";
+                    tableName = "Personnel";
 
                     // When the nickname is left at its placeholder or empty, the first name is
                     // used instead, so the absence list and search always have a name to show.
@@ -768,7 +768,7 @@ namespace MineRex
                     // Insert Data
                     if (CreateNew == true)
                     {
-                        string queryInsertPersonnel = "INSERT INTO " + tableName0 + " (REF, Nom, Prénom, Surnom, Couleur, DateDébut, DateFin, Tel, IDTypeContrat, NumSecSoc, SalaireBrut, AdresseRue, AdresseCP, AdresseVille ) VALUES ('"
+                        string queryInsertPersonnel = "INSERT INTO " + tableName + " (REF, Nom, Prénom, Surnom, Couleur, DateDébut, DateFin, Tel, IDTypeContrat, NumSecSoc, SalaireBrut, AdresseRue, AdresseCP, AdresseVille ) VALUES ('"
                                 + FnSqlText(TBDetail[1].Text) + "','" + FnSqlText(TBDetail[2].Text) + "','" + FnSqlText(TBDetail[3].Text) + "','" + FnSqlText(TBDetail[4].Text) + "','" + BTColor.BackColor.ToArgb() + "','"
                                 + DTPSta.Value.ToString("yyyyMMdd") + "','" + DTPSto.Value.ToString("yyyyMMdd") + "','" + FnSqlText(TBDetail[5].Text) + "','"
                                 + CBDetail[0].Text.Split(':')[0] + "','" + FnSqlText(TBDetail[6].Text) + "' ,'" + FnSqlText(TBDetail[7].Text) + "','" + FnSqlText(TBDetail[8].Text) + "','" + FnSqlText(TBDetail[9].Text) + "','" + FnSqlText(TBDetail[10].Text) + "')";
@@ -779,7 +779,7 @@ namespace MineRex
                     // Modif Data
                     else
                     {
-                        string queryUpdatePersonnel = "UPDATE " + tableName0
+                        string queryUpdatePersonnel = "UPDATE " + tableName
                             + " SET REF='" + FnSqlText(TBDetail[1].Text)
                             + "', Nom='" + FnSqlText(TBDetail[2].Text)
                             + "', Prénom='" + FnSqlText(TBDetail[3].Text)
@@ -799,11 +799,11 @@ namespace MineRex
                     }
                     break;
                 case 3:
-                    tableName0 = "Client";
+                    tableName = "Client";
                     // Insert Data
                     if (CreateNew == true)
                     {
-                        string queryInsertClient = "INSERT INTO " + tableName0 + " (REF, Nom, Prénom, Adresse, Tel, Fax, Email ) VALUES ('"
+                        string queryInsertClient = "INSERT INTO " + tableName + " (REF, Nom, Prénom, Adresse, Tel, Fax, Email ) VALUES ('"
                                 + FnSqlText(TBDetail[1].Text) + "','" + FnSqlText(TBDetail[2].Text) + "','" + FnSqlText(TBDetail[3].Text) + "','" + FnSqlText(TBDetail[4].Text)
                             + "','" + FnSqlText(TBDetail[5].Text) + "','" + FnSqlText(TBDetail[6].Text) + "','" + FnSqlText(TBDetail[7].Text) + "' )";
 
@@ -813,7 +813,7 @@ namespace MineRex
                     // Modif Data
                     else
                     {
-                        string queryUpdateClient = "UPDATE " + tableName0
+                        string queryUpdateClient = "UPDATE " + tableName
                             + " SET REF='" + FnSqlText(TBDetail[1].Text)
                             + "', Nom='" + FnSqlText(TBDetail[2].Text)
                             + "', Prénom='" + FnSqlText(TBDetail[3].Text)
@@ -827,11 +827,11 @@ namespace MineRex
                     }
                     break;
                 case 6:
-                    tableName0 = "Absence";
+                    tableName = "Absence";
 
-                    String surnomPersonnel = CBDetail[0].Text.Split(':')[0];
+                    String idPersonnel = CBDetail[0].Text.Split(':')[0];
 
-                    String queryFindSurnom = "SELECT surnom FROM Personnel WHERE ID = " + surnomPersonnel;
+                    String queryFindSurnom = "SELECT surnom FROM Personnel WHERE ID = " + idPersonnel;
                     String SurnomPersonnel = frmParent.FnQueryDB(queryFindSurnom);
 
                     // Insert Data
@@ -843,7 +843,7 @@ namespace MineRex
                             All_ID[i] = -1;
                         }
 
-                        String query = "SELECT ID, YYYYMMDD FROM " + tableName0 + " WHERE IDPersonnel =  " + surnomPersonnel;
+                        String query = "SELECT ID, YYYYMMDD FROM " + tableName + " WHERE IDPersonnel =  " + idPersonnel;
 
                         DBConnection.Open();
                         OleDbCommand myCommand = new OleDbCommand(query, DBConnection);
@@ -874,7 +874,7 @@ namespace MineRex
                         {
                             if (All_ID[i] != -1)
                             {
-                                query = "DELETE FROM " + tableName0 + " WHERE ID =  " + All_ID[i];
+                                query = "DELETE FROM " + tableName + " WHERE ID =  " + All_ID[i];
                                 frmParent.FnDeleteFromDB(query);
                             }
                         }
@@ -886,11 +886,11 @@ namespace MineRex
 
                         while (iDate.CompareTo(DTPSto.Value.Date) <= 0)
                         {
-                            string queryInsertChantier = "INSERT INTO " + tableName0 + " (IDPersonnel, YYYYMMDD , Personne, IDPeriode, Motif, Remarque ) VALUES ('"
-                                + surnomPersonnel + "','" + iDate.ToString("yyyyMMdd") + "','" + FnSqlText(SurnomPersonnel) + "','" + CBDetail[1].Text.Split(':')[0]+ "','" + FnSqlText(TBDetail[1].Text) + "','"
+                            string queryInsertAbsence = "INSERT INTO " + tableName + " (IDPersonnel, YYYYMMDD , Personne, IDPeriode, Motif, Remarque ) VALUES ('"
+                                + idPersonnel + "','" + iDate.ToString("yyyyMMdd") + "','" + FnSqlText(SurnomPersonnel) + "','" + CBDetail[1].Text.Split(':')[0]+ "','" + FnSqlText(TBDetail[1].Text) + "','"
                                     + FnSqlText(TBDetail[2].Text) + "' )";
 
-                            frmParent.FnInsertIntoDB(queryInsertChantier);
+                            frmParent.FnInsertIntoDB(queryInsertAbsence);
 
                             iDate = iDate.AddDays(1);
                         }                       
@@ -900,8 +900,8 @@ namespace MineRex
                     {
                         // Editing changes only the single day row opened; the end date picker is
                         // not used here.
-                        string queryUpdateChantier = "UPDATE " + tableName0
-                            + " SET IDPersonnel='" + surnomPersonnel
+                        string queryUpdateAbsence = "UPDATE " + tableName
+                            + " SET IDPersonnel='" + idPersonnel
                             + "', YYYYMMDD='" + DTPSta.Value.ToString("yyyyMMdd")
                             + "', Personne='" + FnSqlText(SurnomPersonnel)
                             + "' , IDPeriode='" + CBDetail[1].Text.Split(':')[0]
@@ -909,7 +909,7 @@ namespace MineRex
                             + "', Remarque='" + FnSqlText(TBDetail[2].Text)
                             + "' WHERE ID = " + TBDetail[0].Text;
 
-                        frmParent.FnUpdateDB(queryUpdateChantier);
+                        frmParent.FnUpdateDB(queryUpdateAbsence);
                     }
                     break;
 
@@ -999,7 +999,7 @@ namespace MineRex
                     ((NumericUpDown)c).Maximum = 999;
                     ((NumericUpDown)c).Minimum = 0;
                     ((NumericUpDown)c).DecimalPlaces = 2;
-                    ((NumericUpDown)c).Increment = (decimal)0.50;
+                    ((NumericUpDown)c).Increment = 0.50m;
                 }
             }
             else
@@ -1147,10 +1147,10 @@ namespace MineRex
                     #endregion
 
                     #region Creation Data
-                    string tableName0 = "Chantier";
+                    string tableName = "Chantier";
                     if (FillWithData == true)
                     {
-                        query = "SELECT ID, REF, Nom, Description, AdresseRue, AdresseCP,AdresseVille,Remarque,Devis,Accompte,Reste,StatusInt,PRIX,DateDébut,DateFin,Couleur FROM " + tableName0 + " WHERE ID = " + ID;
+                        query = "SELECT ID, REF, Nom, Description, AdresseRue, AdresseCP,AdresseVille,Remarque,Devis,Accompte,Reste,StatusInt,PRIX,DateDébut,DateFin,Couleur FROM " + tableName + " WHERE ID = " + ID;
 
                         Boolean BoolChangeState = true;
                         // The shared connection is opened only if it was closed, and closed again
@@ -1210,7 +1210,7 @@ namespace MineRex
                             ClientID = this.IDToLoad;
                         }else
                             if (FillWithData == true){
-                                ClientID = frmParent.FnQueryDB("SELECT IDClient FROM " + tableName0 + " WHERE ID = " + ID);
+                                ClientID = frmParent.FnQueryDB("SELECT IDClient FROM " + tableName + " WHERE ID = " + ID);
                             }
 
                         Boolean BoolFoundInCBClient = false;
@@ -1232,7 +1232,7 @@ namespace MineRex
                             RespID = this.IDToLoad;
                         }else
                             if (FillWithData == true){
-                                RespID = frmParent.FnQueryDB("SELECT IDResp FROM " + tableName0 + " WHERE ID = " + ID);
+                                RespID = frmParent.FnQueryDB("SELECT IDResp FROM " + tableName + " WHERE ID = " + ID);
                             }
                         Boolean BoolFoundInCBResp = false;
                         for (int i2 = 0; ((!BoolFoundInCBResp) && (i2 < CBDetail[1].Items.Count)); i2++)
@@ -1282,11 +1282,11 @@ namespace MineRex
                     #endregion
 
                     #region Creation Data
-                    string tableName1 = "Personnel";
+                    tableName = "Personnel";
                     if (FillWithData == true)
                     {
                         String dateLongToSet;
-                        query = "SELECT ID, REF, Nom, Prénom, Surnom, Tel,NumSecSoc,SalaireBrut,AdresseRue,AdresseCP,AdresseVille,DateDébut,DateFin,Couleur FROM " + tableName1 + " WHERE ID = " + ID;
+                        query = "SELECT ID, REF, Nom, Prénom, Surnom, Tel,NumSecSoc,SalaireBrut,AdresseRue,AdresseCP,AdresseVille,DateDébut,DateFin,Couleur FROM " + tableName + " WHERE ID = " + ID;
 
                         Boolean BoolChangeState = true;
                         if (DBConnection.State == ConnectionState.Closed)
@@ -1334,7 +1334,7 @@ namespace MineRex
                         else
                             if (FillWithData == true){
 
-                                TypeContratPers = frmParent.FnQueryDB("SELECT IDTypeContrat FROM " + tableName1 + " WHERE ID = " + ID);
+                                TypeContratPers = frmParent.FnQueryDB("SELECT IDTypeContrat FROM " + tableName + " WHERE ID = " + ID);
                             }
                         Boolean BoolFoundInCBTypeContrat = false;
                         for (int i = 0; ((!BoolFoundInCBTypeContrat) && (i < CBDetail[0].Items.Count)); i++)
@@ -1367,7 +1367,7 @@ namespace MineRex
                     #endregion
 
                     #region Creation Data
-                    string tableName = "Client";
+                    tableName = "Client";
                     if (FillWithData == true)
                     {
                         query = "SELECT ID, REF, Nom, Prénom, Adresse, Tel, Fax, Email FROM " + tableName + " WHERE ID = "
@@ -1433,7 +1433,7 @@ namespace MineRex
                     tableName = "Absence";
                     if (FillWithData == true)
                     {
-                        String SurnomPersonnelLine;
+                        String PersonnelID;
 
                         TBDetail[0].Text = ID;
                         query = "SELECT Motif FROM " + tableName + " WHERE ID = " + ID;
@@ -1446,12 +1446,12 @@ namespace MineRex
                         // A stored absence is one day, so both pickers show that day.
                         DTPSto.Value = new DateTime(int.Parse(dateLongToSet.Substring(0, 4)), int.Parse(dateLongToSet.Substring(4, 2)), int.Parse(dateLongToSet.Substring(6, 2)));
                         query = "SELECT IDPersonnel FROM " + tableName + " WHERE ID = " + ID;
-                        SurnomPersonnelLine = frmParent.FnQueryDB(query);
+                        PersonnelID = frmParent.FnQueryDB(query);
 
                         Boolean BoolFoundInCBSurnom = false;
                         for (int i = 0; ((!BoolFoundInCBSurnom) && (i < CBDetail[0].Items.Count)); i++)
                         {
-                            if (CBDetail[0].Items[i].ToString().Split(':')[0] == SurnomPersonnelLine)
+                            if (CBDetail[0].Items[i].ToString().Split(':')[0] == PersonnelID)
                             {
                                 CBDetail[0].SelectedIndex = i;
                                 BoolFoundInCBSurnom = true;
@@ -1461,21 +1461,21 @@ namespace MineRex
 
                     if ((FillWithData == true) || (Change_Option == true && Return_Option == 61))
                     {
-                        String SurnomPersonnelLine = String.Empty;
+                        String PersonnelID = String.Empty;
                         if (Change_Option == true && Return_Option == 61)
                         {
-                            SurnomPersonnelLine = this.IDToLoad;
+                            PersonnelID = this.IDToLoad;
                         }else
                             if (FillWithData == true){
 
                                 query = "SELECT IDPersonnel FROM " + tableName + " WHERE ID = " + ID;
-                                SurnomPersonnelLine = frmParent.FnQueryDB(query);
+                                PersonnelID = frmParent.FnQueryDB(query);
                         }
 
                         Boolean BoolFoundInCBSurnom = false;
                         for (int i = 0; ((!BoolFoundInCBSurnom) && (i < CBDetail[0].Items.Count)); i++)
                         {
-                            if (CBDetail[0].Items[i].ToString().Split(':')[0] == SurnomPersonnelLine)
+                            if (CBDetail[0].Items[i].ToString().Split(':')[0] == PersonnelID)
                             {
                                 CBDetail[0].SelectedIndex = i;
                                 BoolFoundInCBSurnom = true;
