@@ -133,7 +133,6 @@ namespace MineRex
 				FnInitPPLObjects();
 				FnReorgChantierPanel();
 				MainPanel.Controls.Add(SCMain);
-				DateTime fin = System.DateTime.Now;
 			}
 			else
 			{
@@ -238,8 +237,6 @@ namespace MineRex
 
 		internal bool FnInitDB(string myQuery)
 		{
-			object myValue = null;
-			string tableName = string.Empty;
 			OleDbCommand command;
 			bool closeafter = true;
 			// A connection that is already open belongs to an outer caller, which is still reading
@@ -258,8 +255,7 @@ namespace MineRex
 				command = new OleDbCommand(myQuery, DBConnection);
 				// Every failure is swallowed and reported as false. This lets the schema scripts
 				// below run on every start, even when tables or columns already exist.
-				myValue = command.ExecuteScalar();
-				if (myValue != null) tableName = myValue.ToString();
+				command.ExecuteScalar();
 				if (closeafter) DBConnection.Close();
 				return true;
 			}
@@ -633,12 +629,11 @@ namespace MineRex
 				{
 					int tempx = 99;
 					int _oldparent = 0;
-					Control tmpparent = karta.Parent as Control;
 					//New Parent
 					if (karta.Name.Contains("PPL|"))
 					{
 						// The drop point must be inside Panel2. Otherwise the label goes back to
-						// the staff bar at 690.
+						// the staff bar.
 						if (karta.Location.X >= 0 &&
 						karta.Location.Y >= 0 &&
 						karta.Location.X <= karta.Parent.Width &&
@@ -656,7 +651,7 @@ namespace MineRex
 									DailyPanel[_cp].Controls.Add(karta);
 									// After re-parenting, the position is converted from Panel2
 									// coordinates into the day panel's own coordinates. The same
-									// conversion is done for the site panel at 612.
+									// conversion is done for the site panel below.
 									karta.Location = new Point(karta.Location.X-karta.Parent.Location.X,karta.Location.Y-karta.Parent.Location.Y);
 									foreach (Control item in DailyPanel[_cp].Controls)
 									{
@@ -1211,7 +1206,7 @@ namespace MineRex
 					ChantierPanel[dd, ch].Size = new Size(((DailyPanel[0].Size.Width) * 9) / 10,
 					((DailyPanel[0].Height - 10 * NbrChantiers) / (NbrChantiers + 1)));
 					// Row ch sits at 10·(ch+1) + height·ch. With height 77: 10, 97, 184. The name
-					// label at 1127 uses the same row, so names and panels stay aligned.
+					// label below uses the same row, so names and panels stay aligned.
 					ChantierPanel[dd, ch].Location = new Point(5,
 					(10 * (ch + 1) + ChantierPanel[dd, ch].Size.Height * ch));
 
