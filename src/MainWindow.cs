@@ -581,8 +581,14 @@ namespace MineRex
 				if (karta != null)
 				{
 					// Moving the label to Panel2 during the drag keeps it in one coordinate space
-					// while it crosses day and site panels.
+					// while it crosses day and site panels; it keeps its place on the screen, given
+					// in Panel2's coordinates. Under Mono the move drops the label's hold on the
+					// pointer, which is taken again so that its moves stay in its own coordinates.
+					Point place = SCMain.Panel2.PointToClient(karta.Parent.PointToScreen(karta.Location));
 					SCMain.Panel2.Controls.Add(karta);
+					karta.Location = place;
+					karta.Capture = false;
+					karta.Capture = true;
 					RelativeX = e.X;
 					RElativeY = e.Y;
 					if (karta.Name.Contains("PPL"))

@@ -25,6 +25,14 @@ namespace MineRex.Tests
             return label;
         }
 
+        // The label taken up, moved by the pointer by (x, y) and released
+        private static void Move(MainWindow main, PPLLabel label, int x, int y)
+        {
+            Ui.Call(main, "MovableObjMouseDOWN", label, Left);
+            Ui.Call(main, "MovableObjMouseMOVE", label, new MouseEventArgs(MouseButtons.Left, 0, x, y, 0));
+            Ui.Call(main, "MovableObjMouseUP", label, Left);
+        }
+
         private static string Bookings(MainWindow main)
         {
             return main.FnQueryDB("SELECT COUNT(*) FROM workingppl");
@@ -35,6 +43,8 @@ namespace MineRex.Tests
         {
             using (MainWindow main = Ui.Start())
             {
+                // Shown as the program shows it: a pick-up reads the label's place on the screen
+                main.Show();
                 string[] days = main.TabWeekYYYYMMDD;
                 main.NbrDaysPerWeek = 7;
                 int luc = Ui.Person(main, "Luc", days[0]);
@@ -60,11 +70,14 @@ namespace MineRex.Tests
                 Assert.Equal("", again.workingpplID);
                 Assert.IsNotType<ChPanel>(again.Parent);
 
-                // A booking accepted on the absence day, then picked up and right-clicked away
+                // A booking accepted on the absence day; the first one moved by the pointer to the
+                // same site two days on, then dragged off the sites; then one right-clicked away
                 Ui.Message(DialogResult.Yes, () => Drop(main, luc, 2));
                 Assert.Equal("2", Bookings(main));
-                Ui.Call(main, "MovableObjMouseDOWN", booked, Left);
-                Ui.Call(main, "MovableObjMouseUP", booked, Left);
+                Panel[] daily = (Panel[])Ui.Get(main, "DailyPanel");
+                Move(main, booked, daily[3].Left - daily[1].Left, 0);
+                Assert.Equal(new[] { "2", days[3] }, new[] { Bookings(main), main.FnQueryDB("SELECT YYYYMMDD FROM workingppl WHERE ID = " + booked.workingpplID) });
+                Move(main, booked, -daily[3].Right, 0);
                 Assert.Equal("1", Bookings(main));
                 main.FnRefreshScreen();
                 PPLLabel last = ((PPLLabel[])Ui.Get(main, "PeopleLabel"))[0];
