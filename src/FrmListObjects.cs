@@ -1032,8 +1032,8 @@ namespace MineRex
                     // The row the click has begun in the list is dropped: Mono's grid else loses
                     // rows when the list is reloaded or searched.
                     bSource.CancelEdit();
-                    //If not ID, than create a new one
-                    FnFillFLPDetails(Convert.ToString(DGVListObj.Rows[e.RowIndex].Cells[0].Value), false);
+                    //If not ID, than create a new one, with the ID "0" as when the form opens
+                    FnFillFLPDetails("0", false);
                 }
             }
         }

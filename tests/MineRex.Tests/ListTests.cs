@@ -25,6 +25,14 @@ namespace MineRex.Tests
             list.DGVListObj_CellClick(null, new DataGridViewCellEventArgs(column, row));
         }
 
+        // A click on the blank last row, entered first as the grid does
+        private static void BlankRow(FrmListObjects list)
+        {
+            int blank = Grid(list).NewRowIndex;
+            Grid(list).CurrentCell = Grid(list).Rows[blank].Cells[2];
+            list.DGVListObj_CellClick(null, new DataGridViewCellEventArgs(2, blank));
+        }
+
         private static void Delete(FrmListObjects list)
         {
             Ui.Message(DialogResult.Yes, () => Ui.Click(list, "BTDelete_Click"));
@@ -143,9 +151,7 @@ namespace MineRex.Tests
                     // A click on the blank last row turns the detail panel to create mode, and
                     // the client then created is listed
                     Row(list, 2, "Dupont");
-                    int blank = Grid(list).NewRowIndex;
-                    Grid(list).CurrentCell = Grid(list).Rows[blank].Cells[2];
-                    list.DGVListObj_CellClick(null, new DataGridViewCellEventArgs(2, blank));
+                    BlankRow(list);
                     Assert.Equal("Nouveau", ((Button)Ui.Get(list, "BTAction")).Text);
                     Text(list)[2].Text = "Martin";
                     Ui.Click(list, "BTAction_Click");
@@ -202,6 +208,22 @@ namespace MineRex.Tests
                     Delete(list);
                     Assert.Equal("3", main.FnQueryDB("SELECT COUNT(*) FROM Absence"));
                 });
+
+                // The person's own absences, from the staff list's Absence button: a row opened,
+                // then the blank row, gives a new absence for that person
+                Ui.Dialog<FrmListObjects>(() => Ui.Click(main, "TSBPerso_Click"), staff =>
+                {
+                    Row(staff, 2, "Luc");
+                    Ui.Dialog<FrmListObjects>(() => Ui.Click(staff, "BTAbsence_Click"), list =>
+                    {
+                        Row(list, 2, "05/03/2024");
+                        BlankRow(list);
+                        Text(list)[1].Text = "Stage";
+                        Dates(list, new DateTime(2024, 4, 1), new DateTime(2024, 4, 1));
+                        Ui.Click(list, "BTAction_Click");
+                    });
+                });
+                Assert.Equal(luc.ToString(), main.FnQueryDB("SELECT IDPersonnel FROM Absence WHERE Motif = 'Stage'"));
             }
         }
     }
